@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using UnityEngine;
 
 namespace Il2CppHost
 {
@@ -30,7 +31,7 @@ namespace Il2CppHost
 		{
 			Define("RundownEditor", new (string, int)[0], (100663297, ".ctor", null));
 			Define("CellMenu.CM_RundownEditorIcon", new[] { ("m_data", 8), ("m_lastLocalPos", 12), ("m_title", 8), ("m_background", 8), ("m_infoPanelCanvas", 8) },
-				(100663298, "SetBackgroundColor", null),
+				(100663298, "SetBackgroundColor", (obj, args) => *(Color*)FieldAddress(*(IntPtr*)FieldAddress(obj, "m_background"), "m_Color") = **(Color**)args),
 				(100663299, "SetTitle", (obj, args) => *(IntPtr*)FieldAddress(*(IntPtr*)FieldAddress(obj, "m_title"), "m_text") = *(IntPtr*)args),
 				(100663300, "SetupCMItem", null),
 				(100663301, ".ctor", null));

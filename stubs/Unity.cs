@@ -30,6 +30,17 @@ namespace UnityEngine
 
 		public float z;
 	}
+
+	public struct Color
+	{
+		public float r;
+
+		public float g;
+
+		public float b;
+
+		public float a;
+	}
 }
 
 namespace UnityEngine.UI

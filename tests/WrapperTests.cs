@@ -97,6 +97,16 @@ public class WrapperTests
 	}
 
 	[Fact]
+	public void SetBackgroundColorReachesTheNativeImage()
+	{
+		CM_RundownEditorIcon icon = new CM_RundownEditorIcon();
+		icon.m_background = new Image(NewNative("UnityEngine.UI", "Image"));
+		Color color = new Color { r = 0.1f, g = 0.2f, b = 0.3f, a = 0.4f };
+		icon.SetBackgroundColor(color);
+		Assert.Equal(color, Marshal.PtrToStructure<Color>(NativeRuntime.FieldAddress(icon.m_background.Pointer, "m_Color")));
+	}
+
+	[Fact]
 	public void SetupCMItemRunsTheNativeMethodOfTheObjectsClass()
 	{
 		CM_RundownEditorIcon icon = new CM_RundownEditorIcon();

@@ -155,6 +155,18 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		}
 	}
 
+	public unsafe void SetBackgroundColor(Color color)
+	{
+		IntPtr value = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IntPtr** ptr = stackalloc IntPtr*[1];
+		// A value type is handed on by its address, where a reference type is handed on as its object.
+		*ptr = (IntPtr*)(&color);
+		IntPtr nativeMethodInfoPtr_SetBackgroundColor_Public_Void_Color_ = NativeMethodInfoPtr_SetBackgroundColor_Public_Void_Color_0;
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(nativeMethodInfoPtr_SetBackgroundColor_Public_Void_Color_, value, (void**)ptr, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
+	}
+
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 906734, XrefRangeEnd = 906737, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe void SetTitle(string title)
