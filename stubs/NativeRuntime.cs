@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using Il2CppInterop.Runtime;
 using UnityEngine;
 
 namespace Il2CppHost
@@ -78,13 +79,13 @@ namespace Il2CppHost
 			{
 				throw new NullReferenceException();
 			}
-			return obj + (int)*(uint*)Class(*(IntPtr*)obj).Fields[field];
+			return obj + (int)IL2CPP.il2cpp_field_get_offset(Class(*(IntPtr*)obj).Fields[field]);
 		}
 
 		internal static IntPtr NewException(string message)
 		{
-			IntPtr exception = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Classes["System.Exception"]);
-			*(IntPtr*)FieldAddress(exception, "message") = Marshal.StringToHGlobalUni(message);
+			IntPtr exception = IL2CPP.il2cpp_object_new(Classes["System.Exception"]);
+			*(IntPtr*)FieldAddress(exception, "message") = IL2CPP.ManagedStringToIl2Cpp(message);
 			return exception;
 		}
 	}
