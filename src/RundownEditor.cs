@@ -16,9 +16,8 @@ public class RundownEditor : MonoBehaviour
 	public unsafe RundownEditor()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<RundownEditor>.NativeClassPtr))
 	{
-		IntPtr nativeMethodInfoPtr__ctor_Public_Void_ = NativeMethodInfoPtr__ctor_Public_Void_0;
 		IntPtr exc = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(nativeMethodInfoPtr__ctor_Public_Void_, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 

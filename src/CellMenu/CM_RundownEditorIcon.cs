@@ -161,9 +161,8 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		IntPtr** ptr = stackalloc IntPtr*[1];
 		// A value type is handed on by its address, where a reference type is handed on as its object.
 		*ptr = (IntPtr*)(&color);
-		IntPtr nativeMethodInfoPtr_SetBackgroundColor_Public_Void_Color_ = NativeMethodInfoPtr_SetBackgroundColor_Public_Void_Color_0;
 		IntPtr exc = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(nativeMethodInfoPtr_SetBackgroundColor_Public_Void_Color_, value, (void**)ptr, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetBackgroundColor_Public_Void_Color_0, value, (void**)ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
@@ -174,9 +173,8 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		IntPtr value = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr** ptr = stackalloc IntPtr*[1];
 		*ptr = (IntPtr*)(void*)IL2CPP.ManagedStringToIl2Cpp(title);
-		IntPtr nativeMethodInfoPtr_SetTitle_Public_Void_String_ = NativeMethodInfoPtr_SetTitle_Public_Void_String_0;
 		IntPtr exc = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(nativeMethodInfoPtr_SetTitle_Public_Void_String_, value, (void**)ptr, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetTitle_Public_Void_String_0, value, (void**)ptr, ref exc);
 		// A native exception comes back through exc and is rethrown here as a managed exception.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
@@ -200,10 +198,9 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 	public unsafe CM_RundownEditorIcon()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CM_RundownEditorIcon>.NativeClassPtr))
 	{
-		IntPtr nativeMethodInfoPtr__ctor_Public_Void_ = NativeMethodInfoPtr__ctor_Public_Void_0;
 		IntPtr exc = default(IntPtr);
 		// Runs the native constructor on the object just allocated by il2cpp_object_new.
-		IL2CPP.il2cpp_runtime_invoke(nativeMethodInfoPtr__ctor_Public_Void_, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 }
