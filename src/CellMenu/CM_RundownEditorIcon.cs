@@ -61,7 +61,7 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		{
 			// Reads the raw reference stored in the native field at its offset.
 			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_data);
-			IntPtr pointer = *(IntPtr*)(void*)ptr;
+			IntPtr pointer = *(IntPtr*)ptr;
 			// An empty native field yields null rather than a wrapper around address zero.
 			if (pointer == IntPtr.Zero)
 			{
@@ -91,7 +91,7 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		}
 		set
 		{
-			*(Vector3*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_lastLocalPos)) = value;
+			*(Vector3*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_lastLocalPos)) = value;
 		}
 	}
 
@@ -100,7 +100,7 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		get
 		{
 			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_title);
-			IntPtr pointer = *(IntPtr*)(void*)ptr;
+			IntPtr pointer = *(IntPtr*)ptr;
 			if (pointer == IntPtr.Zero)
 			{
 				return null;
@@ -120,7 +120,7 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		get
 		{
 			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_background);
-			IntPtr pointer = *(IntPtr*)(void*)ptr;
+			IntPtr pointer = *(IntPtr*)ptr;
 			if (pointer == IntPtr.Zero)
 			{
 				return null;
@@ -140,7 +140,7 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		get
 		{
 			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_infoPanelCanvas);
-			IntPtr pointer = *(IntPtr*)(void*)ptr;
+			IntPtr pointer = *(IntPtr*)ptr;
 			if (pointer == IntPtr.Zero)
 			{
 				return null;
@@ -172,7 +172,7 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 	{
 		IntPtr value = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr** ptr = stackalloc IntPtr*[1];
-		*ptr = (IntPtr*)(void*)IL2CPP.ManagedStringToIl2Cpp(title);
+		*ptr = (IntPtr*)IL2CPP.ManagedStringToIl2Cpp(title);
 		IntPtr exc = default(IntPtr);
 		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetTitle_Public_Void_String_0, value, (void**)ptr, ref exc);
 		// A native exception comes back through exc and is rethrown here as a managed exception.
