@@ -60,8 +60,8 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		get
 		{
 			// Reads the raw reference stored in the native field at its offset.
-			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_data);
-			IntPtr pointer = *(IntPtr*)ptr;
+			nint fieldPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_data);
+			IntPtr pointer = *(IntPtr*)fieldPtr;
 			// An empty native field yields null rather than a wrapper around address zero.
 			if (pointer == IntPtr.Zero)
 			{
@@ -73,11 +73,11 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		}
 		set
 		{
-			IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint ptr = pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_data);
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			nint fieldPtr = objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_data);
 			// Reference stores go through the GC write barrier so the native collector registers
 			// the new reference.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, ptr, IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, fieldPtr, IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -85,9 +85,9 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 	{
 		get
 		{
-			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_lastLocalPos);
+			nint fieldPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_lastLocalPos);
 			// A Vector3 is stored inline, so it is copied by value and needs no write barrier.
-			return *(Vector3*)ptr;
+			return *(Vector3*)fieldPtr;
 		}
 		set
 		{
@@ -99,8 +99,8 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 	{
 		get
 		{
-			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_title);
-			IntPtr pointer = *(IntPtr*)ptr;
+			nint fieldPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_title);
+			IntPtr pointer = *(IntPtr*)fieldPtr;
 			if (pointer == IntPtr.Zero)
 			{
 				return null;
@@ -109,9 +109,9 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		}
 		set
 		{
-			IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint ptr = pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_title);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, ptr, IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			nint fieldPtr = objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_title);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, fieldPtr, IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -119,8 +119,8 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 	{
 		get
 		{
-			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_background);
-			IntPtr pointer = *(IntPtr*)ptr;
+			nint fieldPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_background);
+			IntPtr pointer = *(IntPtr*)fieldPtr;
 			if (pointer == IntPtr.Zero)
 			{
 				return null;
@@ -129,9 +129,9 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		}
 		set
 		{
-			IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint ptr = pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_background);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, ptr, IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			nint fieldPtr = objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_background);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, fieldPtr, IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -139,8 +139,8 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 	{
 		get
 		{
-			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_infoPanelCanvas);
-			IntPtr pointer = *(IntPtr*)ptr;
+			nint fieldPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_infoPanelCanvas);
+			IntPtr pointer = *(IntPtr*)fieldPtr;
 			if (pointer == IntPtr.Zero)
 			{
 				return null;
@@ -149,20 +149,20 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		}
 		set
 		{
-			IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint ptr = pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_infoPanelCanvas);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, ptr, IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			nint fieldPtr = objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_infoPanelCanvas);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, fieldPtr, IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
 	public unsafe void SetBackgroundColor(Color color)
 	{
-		IntPtr value = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr** ptr = stackalloc IntPtr*[1];
+		IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IntPtr** args = stackalloc IntPtr*[1];
 		// A value type is handed on by its address, where a reference type is handed on as its object.
-		*ptr = (IntPtr*)(&color);
+		*args = (IntPtr*)(&color);
 		IntPtr exc = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetBackgroundColor_Public_Void_Color_0, value, (void**)ptr, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetBackgroundColor_Public_Void_Color_0, objectPtr, (void**)args, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
@@ -170,11 +170,11 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 906734, XrefRangeEnd = 906737, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe void SetTitle(string title)
 	{
-		IntPtr value = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr** ptr = stackalloc IntPtr*[1];
-		*ptr = (IntPtr*)IL2CPP.ManagedStringToIl2Cpp(title);
+		IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IntPtr** args = stackalloc IntPtr*[1];
+		*args = (IntPtr*)IL2CPP.ManagedStringToIl2Cpp(title);
 		IntPtr exc = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetTitle_Public_Void_String_0, value, (void**)ptr, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetTitle_Public_Void_String_0, objectPtr, (void**)args, ref exc);
 		// A native exception comes back through exc and is rethrown here as a managed exception.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
@@ -186,10 +186,10 @@ public class CM_RundownEditorIcon : CM_PanelHolder
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		// Resolves the override on the object's actual native class, so a subclass's SetupCMItem
 		// runs in place of this one.
-		IntPtr value = IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_SetupCMItem_Public_Virtual_Void_0);
-		IntPtr value2 = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IntPtr methodPtr = IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_SetupCMItem_Public_Virtual_Void_0);
+		IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(value, value2, null, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(methodPtr, objectPtr, null, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
